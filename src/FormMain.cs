@@ -279,9 +279,10 @@ namespace MultimediaUpdater
                         // otherwise the run exits before anything is copied.
                         foreach (var item in directory)
                         {
-                            if (!Directory.Exists(path + "Books" + @"\" + item.Substring(item.LastIndexOf(@"\") + 1)))
+                            if (!Directory.Exists(path + "Books" + @"\" + Path.GetFileName(item)))
                             {
                                 MessageBox.Show("This book is not installed on this computer.", "", MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error);
+                                _copingFiles = false;
                                 Application.Exit();
                                 return;
                             }
@@ -329,7 +330,7 @@ namespace MultimediaUpdater
                     // into the install; with zero or several, no folder is copied.
                     if (directory.Length == 1)
                     {
-                        CopyFolderFiles(source_path, path, directory[0].Substring(directory[0].LastIndexOf(@"\") + 1));
+                        CopyFolderFiles(source_path, path, Path.GetFileName(directory[0]));
                     }
                 }
             }
