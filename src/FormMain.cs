@@ -217,6 +217,7 @@ namespace MultimediaUpdater
                 // "DigitalBook.exe", so these joins only line up when the value ends with a
                 // backslash.
                 path = (string)key.GetValue("Path");
+                key.Close();
                 _productFolder = path;
                 rk.Close();
 
@@ -259,9 +260,7 @@ namespace MultimediaUpdater
 
                         srcMajor = FileVersionInfo.GetVersionInfo(source_path + @"\DigitalBook.exe").FileMajorPart;
                         srcMinor = FileVersionInfo.GetVersionInfo(source_path + @"\DigitalBook.exe").FileMinorPart;
-                        // The source build number is read from the product version while the
-                        // installed one comes from the file version.
-                        srcBuild = FileVersionInfo.GetVersionInfo(source_path + @"\DigitalBook.exe").ProductBuildPart;
+                        srcBuild = FileVersionInfo.GetVersionInfo(source_path + @"\DigitalBook.exe").FileBuildPart;
 
                         // Lexicographic compare: 2.0.0 beats 1.9.9, 1.3.5 beats 1.3.4, and an
                         // equal or lower version leaves the installed exe alone.
@@ -291,7 +290,7 @@ namespace MultimediaUpdater
 
                     if (updateMainFile)
                     {
-                        FileInfo info = new FileInfo(source_path + @"\DigitalBook.exe");
+                        FileInfo info = new FileInfo(path + @"\DigitalBook.exe");
                         info.Attributes = FileAttributes.Normal;
 
                         try
@@ -310,7 +309,9 @@ namespace MultimediaUpdater
                             catch (Exception ex)
                             {
                                 MessageBox.Show(ex.Message, "Replace exe");
+                                _copingFiles = false;
                                 Application.Exit();
+                                return;
                             }
 
                             File.Copy(source_path + @"\DigitalBook.exe", path + @"\DigitalBook.exe", true);
@@ -336,9 +337,11 @@ namespace MultimediaUpdater
             }
             catch (Exception ex)
             {
-                // Any failure is reported and the wizard still moves to the finish stage, whose
-                // text says the update succeeded.
+                // Any failure is reported, and the wizard stays on this stage.
                 MessageBox.Show(ex.Message, "Updater Exception");
+                _copingFiles = false;
+                pnlStage2.Enabled = true;
+                return;
             }
 
             _copingFiles = false;

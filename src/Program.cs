@@ -6,6 +6,7 @@ namespace MultimediaUpdater
 {
     class Program
     {
+        [STAThread]
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();

@@ -116,7 +116,7 @@ namespace MultimediaUpdater.Tests
             return form;
         }
 
-        /// <summary>Runs Program.Main; each step gets the window on a tick of its own.</summary>
+        /// <summary>Runs Program.Main as the runtime starts the exe; each step gets the window on a tick of its own.</summary>
         public static void RunMain(params Action<FormMain>[] steps)
         {
             int next = 0;
@@ -129,7 +129,7 @@ namespace MultimediaUpdater.Tests
                     steps[next++](Application.OpenForms.OfType<FormMain>().Single());
                 };
                 timer.Start();
-                typeof(FormMain).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+                AppDomain.CurrentDomain.ExecuteAssembly(typeof(FormMain).Assembly.Location);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,11 +24,11 @@ namespace MultimediaUpdater.Tests
             string seen = null;
             Wizard.RunMain(form =>
             {
-                seen = form.Text + " " + form.Size + " " + Wizard.Shown(form);
+                seen = form.Text + " " + form.Size + " " + Wizard.Shown(form) + " " + Thread.CurrentThread.GetApartmentState();
                 form.Close();
             });
 
-            Assert.Equal("Weltafen Digital Updater {Width=500, Height=341} pnlStage0", seen);
+            Assert.Equal("Weltafen Digital Updater {Width=500, Height=341} pnlStage0 STA", seen);
         }
 
         [Theory]
