@@ -15,7 +15,7 @@ namespace MultimediaUpdater
     public partial class FormMain : Form
     {
         private string _productFolder = "";
-        private bool _copingFiles = false;
+        private bool _copyingFiles = false;
 
         public FormMain()
         {
@@ -231,7 +231,7 @@ namespace MultimediaUpdater
                 {
                     // While set, OnClosing cancels any attempt to close the form, so it must be
                     // cleared on every exit from this handler.
-                    _copingFiles = true;
+                    _copyingFiles = true;
 
                     string source_path = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\FilesToUpdate";
 
@@ -239,7 +239,7 @@ namespace MultimediaUpdater
                     // the finish stage.
                     if (!Directory.Exists(source_path))
                     {
-                        _copingFiles = false;
+                        _copyingFiles = false;
                         pnlStage2.Enabled = true;
 
                         LoadStage(3);
@@ -281,7 +281,7 @@ namespace MultimediaUpdater
                             if (!Directory.Exists(path + "Books" + @"\" + Path.GetFileName(item)))
                             {
                                 MessageBox.Show("This book is not installed on this computer.", "", MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error);
-                                _copingFiles = false;
+                                _copyingFiles = false;
                                 Application.Exit();
                                 return;
                             }
@@ -309,7 +309,7 @@ namespace MultimediaUpdater
                             catch (Exception ex)
                             {
                                 MessageBox.Show(ex.Message, "Replace exe");
-                                _copingFiles = false;
+                                _copyingFiles = false;
                                 Application.Exit();
                                 return;
                             }
@@ -339,12 +339,12 @@ namespace MultimediaUpdater
             {
                 // Any failure is reported, and the wizard stays on this stage.
                 MessageBox.Show(ex.Message, "Updater Exception");
-                _copingFiles = false;
+                _copyingFiles = false;
                 pnlStage2.Enabled = true;
                 return;
             }
 
-            _copingFiles = false;
+            _copyingFiles = false;
             pnlStage2.Enabled = true;
             LoadStage(3);
         }
@@ -365,7 +365,7 @@ namespace MultimediaUpdater
         protected override void OnClosing(CancelEventArgs e)
         {
             // Keeps the window open while files are being copied.
-            if (_copingFiles)
+            if (_copyingFiles)
                 e.Cancel = true;
 
             base.OnClosing(e);
