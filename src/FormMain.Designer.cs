@@ -17,7 +17,7 @@ namespace MultimediaUpdater
         private System.Windows.Forms.Button btnCancelStage1;
         private System.Windows.Forms.Button btnOKStage1;
         private System.Windows.Forms.Button btnOKStage2;
-        private System.Windows.Forms.Button btnCancelStage2;
+        private System.Windows.Forms.Button btnBackStage2;
         private System.Windows.Forms.Button btnOKStage3;
         private System.Windows.Forms.Button btnCancelStage0;
         private System.Windows.Forms.Button btnOKStage0;
@@ -59,7 +59,7 @@ namespace MultimediaUpdater
             this.label2 = new System.Windows.Forms.Label();
             this.pnlStage2 = new System.Windows.Forms.Panel();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.btnCancelStage2 = new System.Windows.Forms.Button();
+            this.btnBackStage2 = new System.Windows.Forms.Button();
             this.btnOKStage2 = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.pnlStage3 = new System.Windows.Forms.Panel();
@@ -134,7 +134,7 @@ namespace MultimediaUpdater
             this.pnlStage2.BackColor = System.Drawing.Color.White;
             this.pnlStage2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pnlStage2.BackgroundImage")));
             this.pnlStage2.Controls.Add(this.progressBar1);
-            this.pnlStage2.Controls.Add(this.btnCancelStage2);
+            this.pnlStage2.Controls.Add(this.btnBackStage2);
             this.pnlStage2.Controls.Add(this.btnOKStage2);
             this.pnlStage2.Controls.Add(this.label3);
             this.pnlStage2.Location = new System.Drawing.Point(0, 327);
@@ -150,16 +150,16 @@ namespace MultimediaUpdater
             this.progressBar1.Size = new System.Drawing.Size(274, 23);
             this.progressBar1.TabIndex = 10;
             // 
-            // btnCancelStage2
+            // btnBackStage2
             // 
-            this.btnCancelStage2.BackColor = System.Drawing.SystemColors.Control;
-            this.btnCancelStage2.Location = new System.Drawing.Point(333, 261);
-            this.btnCancelStage2.Name = "btnCancelStage2";
-            this.btnCancelStage2.Size = new System.Drawing.Size(75, 23);
-            this.btnCancelStage2.TabIndex = 9;
-            this.btnCancelStage2.Text = "Back";
-            this.btnCancelStage2.UseVisualStyleBackColor = false;
-            this.btnCancelStage2.Click += new System.EventHandler(this.btnCancelStage2_Click);
+            this.btnBackStage2.BackColor = System.Drawing.SystemColors.Control;
+            this.btnBackStage2.Location = new System.Drawing.Point(333, 261);
+            this.btnBackStage2.Name = "btnBackStage2";
+            this.btnBackStage2.Size = new System.Drawing.Size(75, 23);
+            this.btnBackStage2.TabIndex = 9;
+            this.btnBackStage2.Text = "Back";
+            this.btnBackStage2.UseVisualStyleBackColor = false;
+            this.btnBackStage2.Click += new System.EventHandler(this.btnBackStage2_Click);
             // 
             // btnOKStage2
             // 

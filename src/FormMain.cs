@@ -349,7 +349,7 @@ namespace MultimediaUpdater
             LoadStage(3);
         }
 
-        private void btnCancelStage2_Click(object sender, EventArgs e)
+        private void btnBackStage2_Click(object sender, EventArgs e)
         {
             LoadStage(1);
         }

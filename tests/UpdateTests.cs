@@ -27,7 +27,7 @@ namespace MultimediaUpdater.Tests
 
             Assert.True(reader.WaitForExit(5000));
             Assert.Equal("pnlStage2", Wizard.Shown(form));
-            Wizard.Click(form, "btnCancelStage2");
+            Wizard.Click(form, "btnBackStage2");
             Assert.Equal("pnlStage1", Wizard.Shown(form));
         }
 
